@@ -1,0 +1,6 @@
+namespace CaptureCore
+{
+    public interface ICaptureCoreItem
+    {
+    }
+}

@@ -1,0 +1,24 @@
+namespace ManagedInterfaces
+{
+	// Contracts that components and the kernel hand each other.
+
+	public interface ITormeraSettings
+	{
+	}
+
+	public interface ITormeraInterfaces
+	{
+	}
+
+	public interface IComponentThreadSafeOperations
+	{
+	}
+
+	public class InterfacesCollector
+	{
+	}
+
+	public enum ETormeraNotifications
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace SolneTor
+{
+    public interface IMedialoadItem
+    {
+    }
+}
