@@ -138,8 +138,8 @@ namespace EncodingProfiles
             {
                 if (newIsVbr == true)
                 {
-                    Values.SetAll(VbrValues);
                     nonVbrValue = Value;
+                    Values.SetAll(VbrValues);
 
                     if (!string.IsNullOrEmpty(vbrValue))
                     {
@@ -148,8 +148,8 @@ namespace EncodingProfiles
                 }
                 else if (newIsVbr == false)
                 {
-                    Values.SetAll(NonVbrValues);
                     vbrValue = Value;
+                    Values.SetAll(NonVbrValues);
 
                     if (!string.IsNullOrEmpty(nonVbrValue))
                     {
