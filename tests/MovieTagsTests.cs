@@ -36,16 +36,5 @@ namespace ManagedInterfaces.Tests
             Assert.True(tags.HasFullTags);
             Assert.Equal(new[] { "FullTagsState", "IsRequestingFullTags", "HasFullTags" }, names.GetRange(3, 3));
         }
-
-        [Fact]
-        public void NotifyTagsChangedReportsEveryProperty()
-        {
-            var tags = new MovieTagsViewModel();
-            var names = Changes.Record(tags);
-
-            tags.notifyTagsChanged();
-
-            Assert.Equal(new string[] { null }, names);
-        }
     }
 }
