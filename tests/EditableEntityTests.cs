@@ -10,6 +10,7 @@ namespace ManagedInterfaces.Tests
         {
             public string Title;
             public bool Locked;
+            public int Year;
         }
 
         class SongData : EditableData<Song>
@@ -20,9 +21,11 @@ namespace ManagedInterfaces.Tests
             public SongData(Song song) : base(song)
             {
                 Title = NewEditablePropety(TitleTemplate);
+                Year = NewEditablePropety(new EditablePropertyTemplate<Song, int>(s => s.Year, (s, v) => s.Year = v));
             }
 
             public IEditableProperty<string> Title { get; }
+            public IEditableProperty<int> Year { get; }
         }
 
         [Fact]
@@ -65,6 +68,23 @@ namespace ManagedInterfaces.Tests
             Assert.Equal("Old", data.Title.Value);
             Assert.False(data.Title.IsModified);
             Assert.Equal("Old", song.Title);
+        }
+
+        [Fact]
+        public void AValueTypeWithNoEditKeepsItsStoredValue()
+        {
+            var song = new Song { Year = 1999 };
+            var data = new SongData(song) { IsInEditMode = true };
+
+            Assert.Equal(1999, data.Year.Value);
+            data.DiscardChanges();
+            Assert.False(data.Year.IsModified);
+            data.SaveChanges();
+            Assert.Equal(1999, song.Year);
+
+            data.Year.Value = 0;
+            data.SaveChanges();
+            Assert.Equal(0, song.Year);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace ManagedInterfaces.EditableItems
         protected readonly EditableData<TEntity> editableData;
         protected readonly EditablePropertyTemplate<TEntity, TValue> template;
 
-        private TValue editedValue;
+        private object editedValue;
         private bool isModified;
 
         protected internal EditableProperty(EditableData<TEntity> editableData, EditablePropertyTemplate<TEntity, TValue> template)
@@ -24,7 +24,7 @@ namespace ManagedInterfaces.EditableItems
         {
             // A null edited value means there is no pending edit, so the entity's own value is
             // shown.
-            get { return IsInEditMode && editedValue != null ? editedValue : RealValue; }
+            get { return IsInEditMode && editedValue != null ? (TValue)editedValue : RealValue; }
             set
             {
                 // Outside edit mode, assigning writes straight to the entity through the template.
@@ -61,11 +61,11 @@ namespace ManagedInterfaces.EditableItems
         public bool IsInEditMode { get { return editableData.IsInEditMode; } }
         private void OnValueChanged()
         {
-            TValue target = editedValue;
+            object target = editedValue;
             // An empty string counts as no value, so clearing a field whose stored value is null
             // is not flagged as modified.
             if (target is string && (target as string) == "")
-                target = default(TValue);
+                target = null;
 
             // Only a non-null edit in edit mode that differs from the stored value counts as
             // modified.
@@ -85,8 +85,8 @@ namespace ManagedInterfaces.EditableItems
         {
             if (editedValue != null)
             {
-                RealValue = editedValue;
-                editedValue = default(TValue);
+                RealValue = (TValue)editedValue;
+                editedValue = null;
             }
         }
         /// <summary>
@@ -97,7 +97,7 @@ namespace ManagedInterfaces.EditableItems
         {
             if (editedValue != null)
             {
-                editedValue = default(TValue);
+                editedValue = null;
                 OnValueChanged();
             }
         }
