@@ -86,6 +86,7 @@ namespace ManagedInterfaces.Tests
 
             Assert.Equal(new[] { 1, 2, 3 }, received);
             Assert.True(command.CanExecute(new int[0]));
+            Assert.True(command.CanExecute(null));
             Assert.True(command.CanExecute(new[] { 1, 2 }));
             Assert.False(command.CanExecute(new[] { 1, -2 }));
         }

@@ -79,8 +79,9 @@ namespace ManagedInterfaces
         bool ICommand.CanExecute(object parameter)
         {
             // A null parameter fails the type test even when T is a reference type, so the command
-            // reports disabled rather than passing null on.
-            if (!(parameter is T))
+            // reports disabled rather than passing null on. Only an object command, as the factory
+            // builds, takes null.
+            if (!(parameter is T) && !(parameter == null && typeof(T) == typeof(object)))
                 return false;
 
             T param = (T)parameter;
@@ -90,8 +91,9 @@ namespace ManagedInterfaces
 
         void ICommand.Execute(object parameter)
         {
-            // Mismatched or null parameters are silently ignored instead of throwing on the cast.
-            if (!(parameter is T))
+            // Mismatched parameters, and null ones unless T is object, are silently ignored instead
+            // of throwing on the cast.
+            if (!(parameter is T) && !(parameter == null && typeof(T) == typeof(object)))
                 return;
 
             T param = (T)parameter;
