@@ -70,6 +70,7 @@ namespace ManagedInterfaces.Tests
             var skins = new HashSet<SkinFrameStrings> { new SkinFrameStrings("dark", "Dark"), new SkinFrameStrings("dark", "Night") };
             Assert.Single(skins);
             Assert.NotEqual(new SkinFrameStrings("dark", "Dark"), new SkinFrameStrings("light", "Dark"));
+            Assert.Equal(new SkinFrameStrings(null, "Dark"), new SkinFrameStrings(null, "Night"));
 
             var zooms = new HashSet<ZoomFactorStrings>
             {

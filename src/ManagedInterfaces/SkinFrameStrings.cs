@@ -20,7 +20,7 @@ namespace ManagedInterfaces
 		public override bool Equals(object obj)
 		{
 			var obj2 = obj as SkinFrameStrings;
-			return obj2 != null && obj2.SkinName.Equals(SkinName);
+			return obj2 != null && string.Equals(obj2.SkinName, SkinName);
 		}
 
 		public override int GetHashCode()
