@@ -7,26 +7,17 @@ namespace ManagedInterfaces.Tests
 {
     public class CrossThreadCollectionTests
     {
-        class QueuedContext : SynchronizationContext
+        class CountingContext : SynchronizationContext
         {
-            public readonly Queue<(SendOrPostCallback, object)> Posted = new Queue<(SendOrPostCallback, object)>();
+            public int Sent;
 
-            public override void Post(SendOrPostCallback d, object state) { Posted.Enqueue((d, state)); }
-
-            public void RunAll()
-            {
-                while (Posted.Count > 0)
-                {
-                    var (callback, state) = Posted.Dequeue();
-                    callback(state);
-                }
-            }
+            public override void Send(SendOrPostCallback d, object state) { Sent++; d(state); }
         }
 
         [Fact]
         public void ChangesReachHandlersThroughTheCapturedContext()
         {
-            var context = new QueuedContext();
+            var context = new CountingContext();
             var collection = new MTObservableCollection<int>();
             var previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(context);
@@ -38,17 +29,18 @@ namespace ManagedInterfaces.Tests
             {
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
-            int changes = 0;
+            var countsSeen = new List<int>();
             var properties = new List<string>();
-            collection.CollectionChanged += (s, e) => changes++;
+            collection.CollectionChanged += (s, e) => countsSeen.Add(collection.Count);
             ((System.ComponentModel.INotifyPropertyChanged)collection).PropertyChanged += (s, e) => properties.Add(e.PropertyName);
 
-            collection.Add(1);
-            Assert.Equal(0, changes);
+            var worker = new Thread(() => { collection.Add(1); collection.Add(2); });
+            worker.Start();
+            worker.Join();
 
-            context.RunAll();
-            Assert.Equal(1, changes);
-            Assert.Equal(new[] { "Count", "Item[]" }, properties);
+            Assert.Equal(new[] { 1, 2 }, countsSeen);
+            Assert.NotEqual(0, context.Sent);
+            Assert.Equal(new[] { "Count", "Item[]", "Count", "Item[]" }, properties);
         }
     }
 }
