@@ -11,9 +11,11 @@ namespace ManagedInterfaces.Tests
         {
             var item = new ItemDisplayData { Artist = "Band", Title = "Song" };
             Assert.Equal("Band - Song", item.PlayerDisplayName);
+            var names = Changes.Record(item);
 
             item.Artist = null;
             Assert.Equal("Song", item.PlayerDisplayName);
+            Assert.Equal(new[] { "Artist", "PlayerDisplayName" }, names);
 
             item.PlayerDisplayName = "Live";
             Assert.Equal("Live", item.PlayerDisplayName);

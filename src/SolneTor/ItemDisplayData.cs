@@ -261,7 +261,7 @@ namespace SolneTor
             get { return artist; }
             set
             {
-                this.SetAndNotify(ref artist, value, "Artist");
+                this.SetAndNotify(ref artist, value, "Artist", "PlayerDisplayName");
             }
         }
 
@@ -271,7 +271,7 @@ namespace SolneTor
             get { return title; }
             set
             {
-                this.SetAndNotify(ref title, value, "Title");
+                this.SetAndNotify(ref title, value, "Title", "PlayerDisplayName");
             }
         }
 
