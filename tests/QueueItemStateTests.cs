@@ -102,6 +102,8 @@ namespace ManagedInterfaces.Tests
             Assert.Equal(ProcessingStateType.WaitingForConverting, item.ProcessingState);
             item.setCurrentJobType(PpqJobType.Encoding, false);
             Assert.Equal(ProcessingStateType.Converting, item.ProcessingState);
+            item.setCurrentJobType(PpqJobType.Downloading, false);
+            Assert.Equal(ProcessingStateType.Downloading, item.ProcessingState);
             item.setCurrentJobType(PpqJobType.TagsWriting, false);
             Assert.Equal(ProcessingStateType.PostProcessing, item.ProcessingState);
             item.setCurrentJobType(PpqJobType.Finishing, false);

@@ -204,11 +204,8 @@ namespace SolneTor
                 switch (value)
                 {
                     case PpqJobType.Downloading:
-                        if (isQueued)
-                        {
-                            ProcessingState = isQueued ? ProcessingStateType.Queued
-                                : ProcessingStateType.Downloading;
-                        }
+                        ProcessingState = isQueued ? ProcessingStateType.Queued
+                            : ProcessingStateType.Downloading;
                         break;
                     case PpqJobType.AdaptiveStreamingJoin:
                     case PpqJobType.RTRecording:
