@@ -248,9 +248,12 @@ namespace ManagedInterfaces
 			await Task.Delay(TimeSpan.FromSeconds(secondsToDelay));
 
 			// if verifiedCounter is not equal to current one this means other call to notify occured in between
-			if (currentCounter == delayCounters[propertyName])
+			lock (this)
 			{
-				Notify(propertyName);
+				if (currentCounter == delayCounters[propertyName])
+				{
+					Notify(propertyName);
+				}
 			}
 		}
 
