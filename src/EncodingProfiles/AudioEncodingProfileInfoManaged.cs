@@ -476,17 +476,17 @@ namespace EncodingProfiles
                 // The 16-bit-only list holds the same first four strings.
                 if (AudioListLibrary.Uncompressed_FormatList_16_24bit.Contains(value))
                 {
-                    int bit = value.IndexOf("bit");
-                    int hz = value.IndexOf("Hz");
+                    int bitIndex = value.IndexOf("bit");
+                    int hzIndex = value.IndexOf("Hz");
                     // The sample size is read from the first two characters, so every entry must
                     // start with a two-digit bit depth such as "16" or "24".
-                    bool b1 = UInt16.TryParse(value.Substring(0, 2), out ushort sampleSize);
+                    bool isSampleSizeRead = UInt16.TryParse(value.Substring(0, 2), out ushort sampleSize);
                     // The rate is the text between "bit" + 5 and "Hz". For "16 bit, 44100Hz (CD
                     // Quality)", "bit" is at 3, so the rate starts at 8, and "Hz" is at 13, giving
                     // "44100". The skip of 5 covers "bit, " and depends on every entry of that
                     // list keeping this exact layout.
-                    bool b2 = UInt64.TryParse(value.Substring(bit + 5, hz - (bit + 5)), out ulong sampleRate);
-                    if ((hz >= 0) && (bit >= 0) && b1 && b2)
+                    bool isSampleRateRead = UInt64.TryParse(value.Substring(bitIndex + 5, hzIndex - (bitIndex + 5)), out ulong sampleRate);
+                    if ((hzIndex >= 0) && (bitIndex >= 0) && isSampleSizeRead && isSampleRateRead)
                     {
                         SampleFormat = new AudioSampleFormat(sampleSize, sampleRate, value);
                     }
@@ -556,16 +556,16 @@ namespace EncodingProfiles
             }
         }
 
-        private WMAInfo wMAInfo;
+        private WMAInfo wmaInfo;
         public WMAInfo WMAInfo
         {
             get
             {
-                return wMAInfo;
+                return wmaInfo;
             }
             set
             {
-                wMAInfo = value;
+                wmaInfo = value;
             }
         }
 
