@@ -836,13 +836,13 @@ namespace EncodingProfiles
 
         public static List<AudioCodecInfo> WMA_CodecList { get; } = new List<AudioCodecInfo>()
         {
-            new AudioCodecInfo(AudioCodec.AUDIO_CODEC_WMA, "Windows Media Audio 9.2 Lossless"),
-            new AudioCodecInfo(AudioCodec.AUDIO_CODEC_WMA, "Windows Media Audio 9.2"),
-            new AudioCodecInfo(AudioCodec.AUDIO_CODEC_WMA, "Windows Media Audio 10 Professional")
+            new AudioCodecInfo(AudioCodec.AUDIO_CODEC_WMA, wmaCodec92L),
+            new AudioCodecInfo(AudioCodec.AUDIO_CODEC_WMA, wmaCodec92),
+            new AudioCodecInfo(AudioCodec.AUDIO_CODEC_WMA, wmaCodec10Pro)
         };
         /// <summary>
-        /// These names must stay identical to the names in WMA_CodecList, because the codec setter
-        /// and SetFormatsList switch on them.
+        /// WMA_CodecList is built from these names, and the codec setter and SetFormatsList switch
+        /// on them.
         /// </summary>
         public const string wmaCodec92L = "Windows Media Audio 9.2 Lossless";
         public const string wmaCodec92 = "Windows Media Audio 9.2";

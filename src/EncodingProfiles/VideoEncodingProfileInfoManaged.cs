@@ -167,7 +167,7 @@ namespace EncodingProfiles
 
                 // Channel choice is turned off for MP3 and for "Windows Media Audio 9.2". The
                 // Lossless and 10 Professional codecs keep it on.
-                AreAudioChannelsEnabled = value != "MP3" && value != "Windows Media Audio 9.2";
+                AreAudioChannelsEnabled = value != "MP3" && value != VideoListLibrary.wmaCodec92;
 
                 if (IsWMAAudioCodec)
                 {
