@@ -193,11 +193,11 @@ namespace EncodingProfiles
                 {
                     // Matching ignores spaces, so "1280x720" selects "1280 x 720". An unmatched
                     // value selects the first entry.
-                    var selectedValue = Values.FirstOrDefault(v => string.Equals(v.Replace(" ", ""), value.Replace(" ", "")));
+                    var matchingValue = Values.FirstOrDefault(v => string.Equals(v.Replace(" ", ""), value.Replace(" ", "")));
 
-                    if (!string.IsNullOrEmpty(selectedValue))
+                    if (!string.IsNullOrEmpty(matchingValue))
                     {
-                        SelectedValue = selectedValue;
+                        SelectedValue = matchingValue;
                     }
                     else
                     {

@@ -422,22 +422,22 @@ namespace SolneTor
         /// </summary>
         public Action getRequestedAction()
         {
-            Action item = Action.None;
+            Action action = Action.None;
 
             if (Action.None != requestedAction)
             {
                 if (Action.StopThenRemove == requestedAction)
                 {
-                    item = Action.Stop;
+                    action = Action.Stop;
                     requestedAction = Action.Remove;
                 }
                 else
                 {
-                    item = requestedAction;
+                    action = requestedAction;
                     requestedAction = Action.None;
                 }
             }
-            return item;
+            return action;
         }
 
     }
