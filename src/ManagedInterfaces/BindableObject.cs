@@ -110,23 +110,23 @@ namespace ManagedInterfaces
 		{
 			// The delegate is copied so that an unsubscribe between the check and the call cannot
 			// make it null.
-			var tmp = PropertyChanged;
-			if (tmp != null)
+			var handler = PropertyChanged;
+			if (handler != null)
 			{
 				// A null name signals that all properties changed. It is not cached, because
 				// GetPropertyChangedEventArgs rejects null.
 				var eventArgs = new PropertyChangedEventArgs(null);
-				tmp(this, eventArgs);
+				handler(this, eventArgs);
 			}
 		}
 
 		protected void Notify([CallerMemberName] string propertyName = null)
 		{
-			var tmp = PropertyChanged;
-			if (tmp != null)
+			var handler = PropertyChanged;
+			if (handler != null)
 			{
 				var eventArgs = GetPropertyChangedEventArgs(propertyName);
-				tmp(this, eventArgs);
+				handler(this, eventArgs);
 			}
 			// Runs even when there are no subscribers.
 			AfterPropertyChanged(propertyName);
@@ -268,7 +268,6 @@ namespace ManagedInterfaces
 			if (info == null)
 			{
 				string message = string.Format(ERROR_MSG, propertyName, type.FullName);
-				var st = new StackTrace();
 			}
 		}
 	}
